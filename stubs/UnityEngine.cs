@@ -67,10 +67,10 @@ namespace UnityEngine {
 		}
 
 		static void Step (Coroutine coroutine) {
-			if (!coroutine.routine.MoveNext ())
-				running.Remove (coroutine);
-			else
+			if (coroutine.routine.MoveNext ())
 				coroutine.wait = coroutine.routine.Current is WaitForSeconds wait ? wait.seconds : 0f;
+			else
+				running.Remove (coroutine);
 		}
 	}
 }

@@ -36,7 +36,7 @@ public class FBAppEvents : MonoBehaviour {
 			{ AppEventParameterName.ContentID, item }
 		};
 		// The gem count is sent as the event's value, and item as its content id.
-		FB.LogAppEvent (AppEventName.SpentCredits, (float?)gems, p);
+		FB.LogAppEvent (AppEventName.SpentCredits, gems, p);
 	}
 
 	public static void InAppPurchase ()

@@ -9,11 +9,11 @@ namespace Facebook.Unity {
 	public static class AppEventParameterName { public const string ContentID = "fb_content_id"; }
 
 	public static class FB {
-		public static void LogAppEvent (string logEvent, float? valueToSum, Dictionary<string, object> parameters) =>
-			Write ($"{logEvent} {valueToSum}".TrimEnd (), parameters);
+		public static void LogAppEvent (string eventName, float? valueToSum, Dictionary<string, object> parameters) =>
+			Write ($"{eventName} {valueToSum}".TrimEnd (), parameters);
 
-		public static void LogPurchase (float logPurchase, string currency, Dictionary<string, object> parameters) =>
-			Write ($"fb_mobile_purchase {logPurchase} {currency}", parameters);
+		public static void LogPurchase (float priceAmount, string currency, Dictionary<string, object> parameters) =>
+			Write ($"fb_mobile_purchase {priceAmount} {currency}", parameters);
 
 		static void Write (string line, Dictionary<string, object> parameters) {
 			foreach (var parameter in parameters)
